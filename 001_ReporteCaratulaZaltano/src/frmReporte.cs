@@ -74,16 +74,16 @@ namespace ReporteCaratulaZaltano
             RPV_Caratula.LocalReport.EnableExternalImages = true;
             RPV_Caratula.RefreshReport();
 
-            DC = HelperDA.GetCaratula(interno);
+            DC = new Sistema().DC(interno);
 
             // With no CUIT the client stays null, and the "cliente" parameter is then skipped
             // instead of being set to an empty name.
             if (!string.IsNullOrEmpty(DC.CUITCLIENTE))
             {
-                cliente = HelperDA.GetCliente(DC.CUITCLIENTE);
+                cliente = ClienteDA.GetCliente(DC.CUITCLIENTE);
             }
 
-            aduanas = HelperDA.ObtenerAduanas();
+            aduanas = AduanaDA.GetListAduana();
 
             CargarCaratula();
         }

@@ -74,14 +74,14 @@ namespace Caratula
                             // fails the whole cover sheet rather than leaving this field empty.
                             if (!Convert.IsDBNull(dr["CIERREVENTA"])) trans.CIERREVENTA = Convert.ToDateTime(dr["CIERREVENTA"]);
                             if (!Convert.IsDBNull(dr["FACILIDADPAGO"])) trans.FACILIDADPAGO = dr["FACILIDADPAGO"].ToString();
-                            if (!Convert.IsDBNull(dr["FACTURAS"])) trans.FACTURAS1 = dr["FACTURAS"].ToString();
+                            if (!Convert.IsDBNull(dr["FACTURAS"])) trans.FACTURAS = dr["FACTURAS"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA1"])) trans.FACTURAS1 = dr["FACTURA1"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA2"])) trans.FACTURAS2 = dr["FACTURA2"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA3"])) trans.FACTURAS3 = dr["FACTURA3"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA4"])) trans.FACTURAS4 = dr["FACTURA4"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA5"])) trans.FACTURAS5 = dr["FACTURA5"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA6"])) trans.FACTURAS6 = dr["FACTURA6"].ToString();
-                            if (!Convert.IsDBNull(dr["FACTURA7"])) trans.FACTURAS = dr["FACTURA7"].ToString();
+                            if (!Convert.IsDBNull(dr["FACTURA7"])) trans.FACTURAS7 = dr["FACTURA7"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA8"])) trans.FACTURAS8 = dr["FACTURA8"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA9"])) trans.FACTURAS9 = dr["FACTURA9"].ToString();
                             if (!Convert.IsDBNull(dr["FACTURA10"])) trans.FACTURAS10 = dr["FACTURA10"].ToString();
@@ -132,7 +132,7 @@ namespace Caratula
                             if (!Convert.IsDBNull(dr["NROTRANSINTER"])) trans.NROTRANSISTER = dr["NROTRANSINTER"].ToString();
                             if (!Convert.IsDBNull(dr["gastos_anteriores_fob"])) trans.GASTOS_ANTERIORES_FOB = Convert.ToDouble(dr["gastos_anteriores_fob"]);
                             if (!Convert.IsDBNull(dr["gastos_posteriores_fob"])) trans.GASTOS_POSTERIORES_FOB = Convert.ToDouble(dr["gastos_posteriores_fob"]);
-                            if (!Convert.IsDBNull(dr["DJAI_FECHA_EMB_APROX"])) trans.DJAI_FECHA_ARRIB_APROX = Convert.ToDateTime(dr["DJAI_FECHA_EMB_APROX"]);
+                            if (!Convert.IsDBNull(dr["DJAI_FECHA_EMB_APROX"])) trans.DJAI_FECHA_EMB_APROX = Convert.ToDateTime(dr["DJAI_FECHA_EMB_APROX"]);
                             if (!Convert.IsDBNull(dr["DJAI_FECHA_ARRIB_APROX"])) trans.DJAI_FECHA_ARRIB_APROX = Convert.ToDateTime(dr["DJAI_FECHA_ARRIB_APROX"]);
                             if (!Convert.IsDBNull(dr["DC_DJAI_ForzarDescripcionMercaderia"])) trans.DC_DJAI_FORZARDESCRIPCIONMERCADERIA = dr["DC_DJAI_ForzarDescripcionMercaderia"].ToString();
                             if (!Convert.IsDBNull(dr["DC_DJAI_DescripcionMercaderia"])) trans.DC_DJAI_DESCRIPCIONMERCADERIA = dr["DC_DJAI_DescripcionMercaderia"].ToString();
