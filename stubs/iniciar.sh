@@ -11,7 +11,7 @@ if ! pg_lsclusters -h | grep -q online; then
 fi
 
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -q $*"; }
-psql_pg "-c \"DROP DATABASE IF EXISTS alpha2000\""
+psql_pg "-c \"DROP DATABASE IF EXISTS alpha2000 WITH (FORCE)\""
 psql_pg "-tc \"SELECT 1 FROM pg_roles WHERE rolname = 'caratula'\"" | grep -q 1 \
     || psql_pg "-c \"CREATE ROLE caratula LOGIN PASSWORD 'caratula'\""
 psql_pg "-c \"CREATE DATABASE alpha2000 OWNER caratula\""

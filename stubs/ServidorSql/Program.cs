@@ -12,7 +12,7 @@ using Npgsql;
 
 var puerto = args.Length > 0 ? int.Parse(args[0]) : 1433;
 var conexionPg = Environment.GetEnvironmentVariable("ALPHA2000_PG")
-    ?? "Host=127.0.0.1;Database=alpha2000;Username=caratula;Password=caratula";
+    ?? "Host=127.0.0.1;Database=alpha2000;Username=caratula;Password=caratula;Pooling=false";
 
 var escucha = new TcpListener(IPAddress.Loopback, puerto);
 escucha.Start();

@@ -9,7 +9,7 @@ namespace ReporteCaratulaLib
         /// </summary>
         public static void PrintPDF(string path)
         {
-            Process.Start("AcroRd32.exe", "/t \"" + path + "\"");
+            Process.Start(new ProcessStartInfo("AcroRd32.exe", "/t \"" + path + "\"") { UseShellExecute = false, CreateNoWindow = true });
         }
     }
 }
