@@ -32,6 +32,16 @@ public class DatosTests
     }
 
     [Fact]
+    public void Conectar_EntidadQueNoEstaEnElIni_AvisaQueSeVerifique()
+    {
+        Entorno.Internos("SQLSERVER");
+
+        var mensajes = Entorno.Mensajes(() => LeerDataAccess.Conectar("FACTURAS"));
+
+        Assert.Contains("Verificar el DataAccessConfig.ini", Assert.Single(mensajes));
+    }
+
+    [Fact]
     public void DC_SqlServer_DevuelveLosValoresTipados()
     {
         Entorno.Internos("SQLSERVER");

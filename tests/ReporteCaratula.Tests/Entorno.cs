@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -54,36 +55,46 @@ static class Entorno
 
     /// <summary>
     /// Arranca el programa como el usuario (Program.Main con el argumento) y corre la acción con la
-    /// carátula ya cargada; después la cierra. Un mensaje de error del programa hace fallar la prueba.
+    /// carátula ya cargada; después la cierra. Un mensaje del programa hace fallar la prueba.
     /// </summary>
     public static void ConLaCaratula(string argumento, Action<frmReporte> accion)
     {
         Exception error = null;
+        AlAbrirse<frmReporte>(frm =>
+        {
+            try { accion(frm); } catch (Exception ex) { error = ex; }
+            frm.Close();
+        });
+        var mensajes = Mensajes(() => typeof(frmReporte).Assembly.EntryPoint.Invoke(null, new object[] { new[] { argumento } }));
+        if (error != null)
+            throw error;
+        Assert.Empty(mensajes);
+    }
+
+    /// <summary>
+    /// Corre la acción y devuelve el texto de cada mensaje que el programa mostró, cerrándolo.
+    /// </summary>
+    public static List<string> Mensajes(Action accion)
+    {
+        var mensajes = new List<string>();
         EventHandler vigia = (s, e) =>
         {
             foreach (var m in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
-                var texto = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                error = error ?? new Exception("Mensaje del programa: " + (texto != null ? texto.GetValue(m) : m.Text));
+                mensajes.Add((string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m));
                 m.Close();
             }
         };
-        AlAbrirse<frmReporte>(frm =>
-        {
-            try { accion(frm); } catch (Exception ex) { error = error ?? ex; }
-            frm.Close();
-        });
         Application.Idle += vigia;
         try
         {
-            typeof(frmReporte).Assembly.EntryPoint.Invoke(null, new object[] { new[] { argumento } });
+            accion();
         }
         finally
         {
             Application.Idle -= vigia;
         }
-        if (error != null)
-            throw error;
+        return mensajes;
     }
 
     /// <summary>

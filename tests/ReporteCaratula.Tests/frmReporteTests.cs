@@ -117,6 +117,7 @@ public class frmReporteTests
                 facturas.Rows.Add("A1", "d1");
                 facturas.Rows.Add("", "");
                 facturas.Rows.Add("B2", "d2");
+                Entorno.Control<TextBox>(cfg, "txtLogo").Text = "/tmp/logo.png";
                 Entorno.Control<Button>(cfg, "btnAceptar").PerformClick();
             });
             Entorno.Control<Button>(frm, "btnConfigurar").PerformClick();
@@ -127,6 +128,7 @@ public class frmReporteTests
         Assert.Contains("Monto FOB: 999.99", texto);
         Assert.Contains("Fecha: " + new DateTime(2026, 7, 9).ToShortDateString() + Environment.NewLine, texto);
         Assert.Contains("Facturas: A1, d1. B2, d2. ", texto);
+        Assert.Contains("file:///tmp/logo.png", texto);
         Assert.Contains("Nro. de carpeta: 1001", texto);
         Assert.Contains("Aduana de salida: EZEIZA", texto);
     }
