@@ -33,9 +33,9 @@ namespace ReporteCaratulaZaltano
                 else
                     Interno = Args[0];
 
-                // Text made only of a trailing space, such as " ", reaches this check empty and
-                // stops start-up through the catch below.
-                if (string.IsNullOrEmpty(Interno))
+                // Text made only of spaces, such as " ", reaches this check blank and stops
+                // start-up through the catch below.
+                if (string.IsNullOrWhiteSpace(Interno))
                     throw new ArgumentNullException();
 
                 Application.Run(new frmReporte(Interno));

@@ -133,8 +133,8 @@ namespace ReporteCaratulaZaltano
         private void btn_guardarCaratula_Click(object sender, EventArgs e)
         {
             var render = RPV_Caratula.LocalReport.Render("PDF");
-            var render2 = RPV_Caratula.LocalReport.Render("Excel");
-            var render3 = RPV_Caratula.LocalReport.Render("Word");
+            var render2 = RPV_Caratula.LocalReport.Render("Word");
+            var render3 = RPV_Caratula.LocalReport.Render("Excel");
 
             var saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "PDF files (.pdf)|.pdf| Doc files (.doc)|.doc| Excel files (.xls)|.xls";

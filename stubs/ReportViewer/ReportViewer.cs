@@ -63,7 +63,7 @@ namespace Microsoft.Reporting.WinForms
 
         public byte[] Render(string format)
         {
-            return Encoding.UTF8.GetBytes(Texto());
+            return Encoding.UTF8.GetBytes(format + "\n" + Texto());
         }
 
         /// <summary>

@@ -120,12 +120,12 @@ static class Entorno
     }
 
     /// <summary>
-    /// Lo que genera el visor de la carátula, como al guardarla en PDF.
+    /// Lo que genera el visor de la carátula, sin la primera línea, que nombra el formato.
     /// </summary>
     public static string Caratula(frmReporte frm)
     {
         var visor = (Microsoft.Reporting.WinForms.ReportViewer)typeof(frmReporte)
             .GetField("RPV_Caratula", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        return Encoding.UTF8.GetString(visor.LocalReport.Render("PDF"));
+        return Encoding.UTF8.GetString(visor.LocalReport.Render("PDF")).Split(new[] { '\n' }, 2)[1];
     }
 }

@@ -44,23 +44,30 @@ public class frmReporteTests
     }
 
     [Fact]
-    public void GuardarCaratula_EscribeElArchivoElegido()
+    public void GuardarCaratula_EscribeElFormatoDelTipoElegido()
     {
-        var archivo = Path.Combine(Entorno.Carpeta(), "caratula.pdf");
+        var carpeta = Entorno.Carpeta();
+        var tipos = new[] { Tuple.Create("caratula.pdf", "PDF"), Tuple.Create("caratula.doc", "Word"), Tuple.Create("caratula.xls", "Excel") };
         string texto = null;
 
         Entorno.ConLaCaratula("1001", frm =>
         {
-            Entorno.AlAbrirse<Form>(dialogo =>
+            for (var i = 0; i < tipos.Length; i++)
             {
-                dialogo.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = archivo;
-                dialogo.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            });
-            Entorno.Control<Button>(frm, "btn_guardarCaratula").PerformClick();
+                var tipo = i;
+                Entorno.AlAbrirse<Form>(dialogo =>
+                {
+                    dialogo.Controls.OfType<ComboBox>().Single(c => c.Items.Count == tipos.Length).SelectedIndex = tipo;
+                    dialogo.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = Path.Combine(carpeta, tipos[tipo].Item1);
+                    dialogo.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                });
+                Entorno.Control<Button>(frm, "btn_guardarCaratula").PerformClick();
+            }
             texto = Entorno.Caratula(frm);
         });
 
-        Assert.Equal(texto, File.ReadAllText(archivo));
+        foreach (var tipo in tipos)
+            Assert.Equal(tipo.Item2 + "\n" + texto, File.ReadAllText(Path.Combine(carpeta, tipo.Item1)));
     }
 
     [Fact]
