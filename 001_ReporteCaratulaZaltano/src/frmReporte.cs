@@ -231,8 +231,8 @@ namespace ReporteCaratulaZaltano
         private void btn_Logo_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.ShowDialog();
-            Configuracion.Instancia.GuardarConfiguracion(Configuracion.Instancia.ClaveRutaLogo, ofd.FileName);
+            if (ofd.ShowDialog() == DialogResult.OK)
+                Configuracion.Instancia.GuardarConfiguracion(Configuracion.Instancia.ClaveRutaLogo, ofd.FileName);
         }
 
         /// <summary>

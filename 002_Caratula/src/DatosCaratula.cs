@@ -145,6 +145,7 @@ namespace Caratula
             IDVENDEDOR = "";
             MONEY = "";
             FOBDIVISAS = "";
+            FOBCODDIVISAS = "";
             FLETEDIVISAS = "";
             SEGURODIVISAS = "";
             SEGUROCODDIVISAS = "";

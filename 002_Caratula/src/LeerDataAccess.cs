@@ -54,7 +54,7 @@ namespace Caratula
                       , System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                 }
-                if (acceso.Equals(""))
+                if ((acceso == null) || string.IsNullOrEmpty(acceso.ConnectionStringNet))
                 {
                     MessageBox.Show("Error Conectando con la Base de Datos \n La cadena de conexión " + Entidad + " no puede estar vacía");
                     Application.ExitThread();

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Caratula;
 using Xunit;
 
@@ -32,13 +33,16 @@ public class DatosTests
     }
 
     [Fact]
-    public void Conectar_EntidadQueNoEstaEnElIni_AvisaQueSeVerifique()
+    public void Conectar_EntidadQueNoEstaEnElIni_AvisaQueLaCadenaNoPuedeEstarVacia()
     {
         Entorno.Internos("SQLSERVER");
+        // Como en la carátula, Conectar corre con el ciclo de mensajes en marcha, que el aviso termina.
+        var ventana = new Form();
+        ventana.Shown += (s, e) => { LeerDataAccess.Conectar("FACTURAS"); ventana.Close(); };
 
-        var mensajes = Entorno.Mensajes(() => LeerDataAccess.Conectar("FACTURAS"));
+        var mensajes = Entorno.Mensajes(() => Application.Run(ventana));
 
-        Assert.Contains("Verificar el DataAccessConfig.ini", Assert.Single(mensajes));
+        Assert.Contains("La cadena de conexión FACTURAS no puede estar vacía", Assert.Single(mensajes));
     }
 
     [Fact]
